@@ -9,9 +9,6 @@ using BepInEx.Bootstrap;
 using EntityStates.ArtifactShell;
 using EntityStates;
 using RoR2;
-using UnityEngine.AddressableAssets;
-using UnityEngine.Networking;
-using Object = UnityEngine.Object;
 
 namespace Mdh.EntityStates.ArtifactShell.FireSolarFlares
 {

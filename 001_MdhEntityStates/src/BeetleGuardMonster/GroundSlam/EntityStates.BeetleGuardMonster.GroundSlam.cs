@@ -8,10 +8,6 @@ using UnityEngine;
 using EntityStates.BeetleGuardMonster;
 using EntityStates;
 using RoR2;
-using RoR2.Orbs;
-using UnityEngine.AddressableAssets;
-using UnityEngine.Networking;
-using Object = UnityEngine.Object;
 
 namespace Mdh.EntityStates.BeetleGuardMonster.GroundSlam
 {

@@ -1,7 +1,6 @@
 using MonoDetour;
 using MonoDetour.DetourTypes;
 using MonoDetour.HookGen;
-using MonoDetour.Reflection.Unspeakables;
 using System;
 using System.Reflection;
 

@@ -1,11 +1,8 @@
 using System;
 using System.Reflection;
 using EntityStates;
-using EntityStates.AI;
-using EntityStates.BrotherBoss;
 using EntityStates.DefectiveUnit;
 using RoR2;
-using RoR2.CharacterAI;
 using UnityEngine;
 
 namespace Mdh.EntityStates.DefectiveUnit.DenialProjectile {

@@ -6,8 +6,6 @@ using MonoDetour.DetourTypes;
 using MonoDetour.HookGen;
 using MonoDetour.Cil;
 using UnityEngine;
-using UnityEngine.AddressableAssets;
-using UnityEngine.Networking;
 using RoR2;
 
 

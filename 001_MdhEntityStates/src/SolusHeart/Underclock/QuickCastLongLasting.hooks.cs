@@ -1,6 +1,5 @@
 #pragma warning disable
 using System;
-using EntityStates.SolusHeart.Underclock;
 using RoR2.Projectile;
 using System.Reflection;
 namespace Mdh.EntityStates.SolusHeart.Underclock;

@@ -2,14 +2,10 @@ using System;
 using System.Reflection;
 using EntityStates;
 using UnityEngine;
-using EntityStates.AI;
-using EntityStates.BrotherBoss;
 using EntityStates.Drone;
 using RoR2;
 using EntityStates.Drone.DroneWeapon;
 using RoR2.Projectile;
-using RoR2.CharacterAI;
-using RoR2.Audio;
 
 
 namespace Mdh.EntityStates.Drone.DroneWeapon.FireTwinRocket {

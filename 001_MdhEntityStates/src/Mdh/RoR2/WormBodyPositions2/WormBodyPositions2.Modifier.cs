@@ -2,7 +2,6 @@ using EntityStates;
 using RoR2;
 using RoR2.Projectile;
 using UnityEngine;
-using UnityEngine.Networking;
 using static RoR2.WormBodyPositions2;
 
 using MonoDetour;

@@ -8,9 +8,6 @@ using UnityEngine;
 using EntityStates.VultureHunter.Weapon;
 using EntityStates;
 using RoR2;
-using UnityEngine.AddressableAssets;
-using UnityEngine.Networking;
-using Object = UnityEngine.Object;
 
 namespace Mdh.EntityStates.VultureHunter.Weapon.FireSolusLaser
 {

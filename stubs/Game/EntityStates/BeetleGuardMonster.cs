@@ -1,0 +1,19 @@
+// Plain stand-in for the game: the types that the hook helpers name, each declaring the methods
+// that their Target() looks up, with plain bodies.
+
+namespace EntityStates.BeetleGuardMonster
+{
+    public class FireSunder
+    {
+        public void FixedUpdate() { }
+        public void OnEnter() { }
+        public void OnExit() { }
+    }
+
+    public class GroundSlam
+    {
+        public void FixedUpdate() { }
+        public void OnEnter() { }
+        public void OnExit() { }
+    }
+}

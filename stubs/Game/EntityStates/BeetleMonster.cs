@@ -1,0 +1,11 @@
+// Plain stand-in for the game: the types that the hook helpers name, each declaring the methods
+// that their Target() looks up, with plain bodies.
+
+namespace EntityStates.BeetleMonster
+{
+    public class HeadbuttState
+    {
+        public void FixedUpdate() { }
+        public void OnEnter() { }
+    }
+}

@@ -1,0 +1,12 @@
+// Plain stand-in for the game: the types that the hook helpers name, each declaring the methods
+// that their Target() looks up, with plain bodies.
+
+namespace EntityStates.Bell.BellWeapon
+{
+    public class ChargeTrioBomb
+    {
+        public void FixedUpdate() { }
+        public void OnEnter() { }
+        public void OnExit() { }
+    }
+}

@@ -1,0 +1,24 @@
+// Plain stand-in for the game: the types that the hook helpers name, each declaring the methods
+// that their Target() looks up, with plain bodies.
+
+namespace EntityStates.ClayBoss
+{
+    public class FireTarball
+    {
+        public void FireSingleTarball(string targetMuzzle) { }
+        public void FixedUpdate() { }
+        public void OnEnter() { }
+        public void OnExit() { }
+    }
+}
+
+namespace EntityStates.ClayBoss.ClayBossWeapon
+{
+    public class FireBombardment
+    {
+        public void FireGrenade(string targetMuzzle) { }
+        public void FixedUpdate() { }
+        public void OnEnter() { }
+        public void OnExit() { }
+    }
+}

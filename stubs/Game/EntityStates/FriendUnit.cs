@@ -1,0 +1,16 @@
+// Plain stand-in for the game: the types that the hook helpers name, each declaring the methods
+// that their Target() looks up, with plain bodies.
+
+namespace EntityStates.FriendUnit
+{
+    public class FinalSacrifice
+    {
+        public void FixedUpdate() { }
+        public void OnEnter() { }
+    }
+
+    public class KineticAuraImpact
+    {
+        public void OnEnter() { }
+    }
+}

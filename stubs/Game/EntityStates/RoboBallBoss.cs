@@ -1,0 +1,18 @@
+// Plain stand-in for the game: the types that the hook helpers name, each declaring the methods
+// that their Target() looks up, with plain bodies.
+
+namespace EntityStates.RoboBallBoss.Weapon
+{
+    public class FireDelayKnockup
+    {
+        public void FixedUpdate() { }
+        public void OnEnter() { }
+    }
+
+    public class FireEyeBlast
+    {
+        public void FixedUpdate() { }
+        public void OnEnter() { }
+        public void OnExit() { }
+    }
+}

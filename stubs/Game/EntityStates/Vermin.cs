@@ -1,0 +1,10 @@
+// Plain stand-in for the game: the types that the hook helpers name, each declaring the methods
+// that their Target() looks up, with plain bodies.
+
+namespace EntityStates.Vermin.Weapon
+{
+    public class TongueLash
+    {
+        public void AuthorityModifyOverlapAttack(RoR2.OverlapAttack overlapAttack) { }
+    }
+}

@@ -1,0 +1,23 @@
+// Plain stand-in for the game: a hit's damage type, with the source that it comes from.
+
+namespace RoR2
+{
+    public struct DamageTypeCombo
+    {
+        public DamageSource damageSource;
+
+        public bool IsDamageSourceSkillBased =>
+            (damageSource & (DamageSource.Primary | DamageSource.Secondary | DamageSource.Utility | DamageSource.Special)) != 0;
+    }
+
+    [System.Flags]
+    public enum DamageSource
+    {
+        NoneSpecified = 0,
+        Primary = 1,
+        Secondary = 2,
+        Utility = 4,
+        Special = 8,
+        Equipment = 16,
+    }
+}
