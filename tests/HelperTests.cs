@@ -4,12 +4,14 @@ namespace Tests
 {
     public class HelperTests
     {
-        [Fact]
-        public void EveryDamageSourceForEnemiesHelperFindsItsTargetWithMatchingSignatures()
+        [Theory]
+        [InlineData("DamageSourceForEnemies", 377)]
+        [InlineData("StarstormSquared", 54)]
+        public void EveryHelperFindsItsTargetWithMatchingSignatures(string assembly, int helpers)
         {
-            var (walked, faults) = HelperWalk.Walk(typeof(DamageSourceForEnemies.Plugin).Assembly);
+            var (walked, faults) = HelperWalk.Walk(System.Reflection.Assembly.Load(assembly));
 
-            Assert.True(walked > 300, $"walked {walked}");
+            Assert.Equal(helpers, walked);
             Assert.Empty(faults);
         }
     }

@@ -13,7 +13,8 @@ namespace Tests
 {
     /// <summary>
     /// Both plug-ins started once for the run, as the loader starts them, with a config folder whose
-    /// StarstormSquared .cfg turns DebugLogging on.
+    /// StarstormSquared .cfg turns DebugLogging on, and SS2's part done first: beta content on and
+    /// DUT's damage type reserved.
     /// </summary>
     static class Started
     {
@@ -22,9 +23,15 @@ namespace Tests
         static Started()
         {
             File.WriteAllText(Path.Combine(ConfigFolder, StarstormSquared.Plugin.Id + ".cfg"), "[Debug]\nDebugLogging = true\n");
+            SS2.SS2Config.enableBeta.value = true;
+            SS2.Survivors.DUT.DUTDamageType = R2API.DamageAPI.ReserveDamageType();
             Paths.ConfigPath = ConfigFolder;
             Chainloader.LoadPlugins(typeof(DamageSourceForEnemies.Plugin).Assembly);
             Chainloader.LoadPlugins(typeof(StarstormSquared.Plugin).Assembly);
+        }
+
+        internal static void Ensure()
+        {
         }
 
         internal static string Console(Action action)

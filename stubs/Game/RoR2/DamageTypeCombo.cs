@@ -1,9 +1,11 @@
-// Plain stand-in for the game: a hit's damage type, with the source that it comes from.
+// Plain stand-in for the game: a hit's damage type, with the source that it comes from and the
+// extended bits that mods (R2API's DamageAPI) carry their own damage types in.
 
 namespace RoR2
 {
     public struct DamageTypeCombo
     {
+        public ulong damageTypeExtended;
         public DamageSource damageSource;
 
         public bool IsDamageSourceSkillBased =>

@@ -1,9 +1,20 @@
-// Plain stand-in for the game: the types that the hook helpers name, each declaring the methods
-// that their Target() looks up, with plain bodies.
+// Plain stand-in for the game's engine: a point or direction in space.
 
 namespace UnityEngine
 {
     public struct Vector3
     {
+        public float x;
+        public float y;
+        public float z;
+
+        public Vector3(float x, float y, float z)
+        {
+            this.x = x;
+            this.y = y;
+            this.z = z;
+        }
+
+        public override string ToString() => $"({x}, {y}, {z})";
     }
 }

@@ -1,5 +1,5 @@
-// Plain stand-in for another mod: the types that the hook helpers name, each declaring the
-// methods that their Target() looks up, with plain bodies.
+// Plain stand-in for another mod (EnemiesPlus): the types that the hook helpers name, each
+// declaring the methods that their Target() looks up, with plain bodies.
 
 namespace EnemiesPlus.Content.Beetle
 {

@@ -9,6 +9,7 @@ using BepInEx.Bootstrap;
 using EntityStates.ArtifactShell;
 using EntityStates;
 using RoR2;
+using Object = UnityEngine.Object;
 
 namespace Mdh.EntityStates.ArtifactShell.FireSolarFlares
 {

@@ -8,6 +8,8 @@ using UnityEngine;
 using EntityStates.BeetleGuardMonster;
 using EntityStates;
 using RoR2;
+using RoR2.Orbs;
+using Object = UnityEngine.Object;
 
 namespace Mdh.EntityStates.BeetleGuardMonster.FireSunder
 {

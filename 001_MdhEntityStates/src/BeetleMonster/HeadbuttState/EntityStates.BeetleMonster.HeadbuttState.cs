@@ -8,6 +8,8 @@ using UnityEngine;
 using EntityStates.BeetleMonster;
 using EntityStates;
 using RoR2;
+using RoR2.Orbs;
+using Object = UnityEngine.Object;
 
 namespace Mdh.EntityStates.BeetleMonster.HeadbuttState
 {

@@ -8,7 +8,9 @@ using UnityEngine;
 using BepInEx.Bootstrap;
 using EntityStates.VultureHunter.Weapon;
 using EntityStates;
+using RoR2.Orbs;
 using RoR2.Projectile;
+using Object = UnityEngine.Object;
 
 namespace Mdh.EntityStates.VultureHunter.Weapon.Calldown
 {

@@ -8,6 +8,7 @@ using UnityEngine;
 using EntityStates.VultureHunter.Weapon;
 using EntityStates;
 using RoR2;
+using Object = UnityEngine.Object;
 
 namespace Mdh.EntityStates.VultureHunter.Weapon.FireSolusLaser
 {

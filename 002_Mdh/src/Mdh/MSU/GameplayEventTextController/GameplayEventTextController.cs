@@ -5,9 +5,7 @@ using MSU;
 using System;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using TMPro;
 using RoR2;
-using UnityEngine.Events;
 namespace Mdh.MSU.GameplayEventTextController;
 
 /// <summary>

@@ -4,7 +4,6 @@ using RoR2;
 using SS2;
 using System;
 using UnityEngine;
-using UnityEngine.Networking;
 
 namespace Mdh.SS2.EliteEventMissionController;
 

@@ -3,25 +3,15 @@ using MonoDetour.HookGen;
 using System;
 using System.Xml.XPath;
 using RoR2.UI;
-using TMPro;
 using EntityStates;
 using Object = UnityEngine.Object;
 using System.Runtime.CompilerServices;
-using RiskOfOptions;
-using RiskOfOptions.OptionConfigs;
-using RiskOfOptions.Options;
 using UnityEngine;
-using Light = UnityEngine.Light;
 using RoR2;
-using UnityEngine.SceneManagement;
 using SS2;
 using static RoR2.CombatDirector;
 using Mono.Cecil.Cil;
 using SS2.Items;
-using UnityEngine.Diagnostics;
-using static RoR2.Util;
-using RoR2.Achievements.Artifacts;
-using UnityEngine.AddressableAssets;
 using RoR2.ContentManagement;
 
 namespace Mdh.SS2.EtherealBehavior

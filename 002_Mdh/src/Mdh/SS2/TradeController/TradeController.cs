@@ -4,8 +4,6 @@ using RoR2;
 using RoR2.UI;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using Random = UnityEngine.Random;
-using LayerIndex = RoR2.LayerIndex;
 using SS2.Items;
 using MonoDetour;
 using MonoDetour.HookGen;

@@ -2,7 +2,6 @@ using MonoDetour;
 using MonoDetour.Cil;
 using MonoDetour.HookGen;
 using MonoMod.Cil;
-using MonoMod.RuntimeDetour;
 using RoR2;
 using System;
 using System.Reflection;

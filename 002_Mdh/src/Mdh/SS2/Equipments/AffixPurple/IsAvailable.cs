@@ -1,4 +1,3 @@
-using EntityStates.Missions.Goldshores;
 using MonoDetour.DetourTypes;
 using MonoDetour.HookGen;
 using RoR2;

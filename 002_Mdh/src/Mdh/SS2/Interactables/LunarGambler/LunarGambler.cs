@@ -1,9 +1,6 @@
 using RoR2;
 using System;
 using UnityEngine;
-using UnityEngine.Networking;
-using UnityEngine.AddressableAssets;
-using RoR2.Networking;
 using static RoR2.CombatDirector;
 using Mono.Cecil.Cil;
 using MonoMod.Cil;

@@ -1,13 +1,9 @@
-using EntityStates.GoldSirEncounter;
-using HG;
 using MonoDetour.DetourTypes;
 using MonoDetour.HookGen;
 using RoR2;
 using RoR2.Orbs;
 using System;
 using UnityEngine;
-using UnityEngine.Networking;
-using UnityEngine.Playables;
 
 namespace Mdh.SS2.Items.AffixUltra;
 

@@ -1,4 +1,3 @@
-using HG;
 using MonoDetour.HookGen;
 using R2API;
 using RoR2;

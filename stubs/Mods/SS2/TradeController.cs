@@ -1,0 +1,12 @@
+// Plain stand-in for another mod (SS2): the types that the hook helpers name, each
+// declaring the methods that their Target() looks up, with plain bodies.
+
+namespace SS2
+{
+    public class TradeController
+    {
+        public void Awake() { }
+        public static void InitPrefabTEMP() { }
+        public void Start() { }
+    }
+}
