@@ -31,7 +31,7 @@ namespace BepInEx.Bootstrap
                 var info = new PluginInfo { Metadata = metadata };
                 PluginInfos[metadata.GUID] = info;
                 var plugin = (BaseUnityPlugin)Activator.CreateInstance(type);
-                log.LogInfo($"Loading [{metadata.Name} {metadata.Version}]");
+                log.LogInfo($"Loaded [{metadata.Name} {metadata.Version}]");
                 type.GetMethod("Awake", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(plugin, null);
                 loaded.Add(plugin);
             }
