@@ -10,12 +10,12 @@ namespace MonoDetour
 {
     public class MonoDetourManager
     {
+        /// <summary>
+        /// The id names the manager; hooks don't depend on it here.
+        /// </summary>
         public MonoDetourManager(string id)
         {
-            Id = id;
         }
-
-        internal string Id { get; }
 
         /// <summary>
         /// TDetour is PrefixDetour or PostfixDetour. The hook delegate takes self (unless the target
@@ -25,11 +25,11 @@ namespace MonoDetour
         {
             if (typeof(TDetour) != typeof(PrefixDetour) && typeof(TDetour) != typeof(PostfixDetour))
                 throw new NotSupportedException(typeof(TDetour).FullName);
-            return Add(new MonoDetourHook(this, target, typeof(TDetour), hook, null), applyByDefault);
+            return Add(new MonoDetourHook(target, typeof(TDetour), hook, null), applyByDefault);
         }
 
         public MonoDetourHook ILHook(MethodBase target, ILManipulationInfo.Manipulator manipulator, MonoDetourConfig config = null, bool applyByDefault = true) =>
-            Add(new MonoDetourHook(this, target, null, null, manipulator), applyByDefault);
+            Add(new MonoDetourHook(target, null, null, manipulator), applyByDefault);
 
         static MonoDetourHook Add(MonoDetourHook hook, bool applyByDefault)
         {
@@ -59,16 +59,14 @@ namespace MonoDetour
 
     public class MonoDetourHook
     {
-        internal MonoDetourHook(MonoDetourManager manager, MethodBase target, Type detourType, Delegate hook, ILManipulationInfo.Manipulator manipulator)
+        internal MonoDetourHook(MethodBase target, Type detourType, Delegate hook, ILManipulationInfo.Manipulator manipulator)
         {
-            Manager = manager;
             Target = target;
             DetourType = detourType;
             Hook = hook;
             Manipulator = manipulator;
         }
 
-        internal MonoDetourManager Manager { get; }
         internal MethodBase Target { get; }
         internal Type DetourType { get; }
         internal Delegate Hook { get; }
@@ -98,10 +96,8 @@ namespace MonoDetour.HookGen
     {
         public MonoDetourTargetsAttribute(Type targetType)
         {
-            TargetType = targetType;
         }
 
-        public Type TargetType { get; }
         public bool GenerateControlFlowVariants { get; set; }
     }
 }
