@@ -22,11 +22,8 @@ SS2.SS2Config.enableBeta.value = true;
 DUT.DUTDamageType = DamageAPI.ReserveDamageType();
 
 foreach (string name in new[] { "DamageSourceForEnemies", "StarstormSquared" })
-{
-    Assembly assembly = Assembly.LoadFrom(Path.Combine(AppContext.BaseDirectory, name + ".dll"));
-    foreach (BaseUnityPlugin plugin in Chainloader.LoadPlugins(assembly))
-        Console.WriteLine($"Loaded {plugin.Info.Metadata.GUID} {plugin.Info.Metadata.Version}");
-}
+    Chainloader.LoadPlugins(Assembly.LoadFrom(Path.Combine(AppContext.BaseDirectory, name + ".dll")));
+Console.WriteLine("Plug-ins loaded: " + string.Join(", ", Chainloader.PluginInfos.Keys));
 
 foreach (bool temporary in new[] { true, false })
 {
