@@ -5,7 +5,7 @@ namespace RoR2
 {
     public class TarTetherController
     {
-        public void DoDamageTick(bool mulch) { }
+        public void DoDamageTick(ref bool mulch) { }
         public void FixedUpdate() { }
     }
 }

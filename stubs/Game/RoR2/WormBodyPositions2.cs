@@ -5,8 +5,8 @@ namespace RoR2
 {
     public class WormBodyPositions2
     {
-        public void FireImpactBlastAttack(UnityEngine.Vector3 impactPosition) { }
-        public void FireMeatballs(UnityEngine.Vector3 impactNormal, UnityEngine.Vector3 impactPosition, UnityEngine.Vector3 forward, int meatballCount, float meatballAngle, float meatballForce) { }
+        public void FireImpactBlastAttack(ref UnityEngine.Vector3 impactPosition) { }
+        public void FireMeatballs(ref UnityEngine.Vector3 impactNormal, ref UnityEngine.Vector3 impactPosition, ref UnityEngine.Vector3 forward, ref int meatballCount, ref float meatballAngle, ref float meatballForce) { }
         public void FixedUpdate() { }
         public void OnDestroy() { }
     }

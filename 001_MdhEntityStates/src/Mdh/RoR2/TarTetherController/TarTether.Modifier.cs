@@ -105,9 +105,9 @@ namespace Mdh.RoR2.TarTetherController
 
         public static System.Reflection.MethodBase Target()
         {
-            // The lookup matches the single bool parameter, which selects this overload. If it is
-            // not found, a MissingMethodException is thrown.
-            return typeof(global::RoR2.TarTetherController).GetMethod("DoDamageTick", (System.Reflection.BindingFlags)(-1), null, [typeof(bool)], null) ?? throw new System.MissingMethodException("RoR2.TarTetherController", "DoDamageTick");
+            // The lookup matches the single by-reference bool parameter, which selects this
+            // overload. If it is not found, a MissingMethodException is thrown.
+            return typeof(global::RoR2.TarTetherController).GetMethod("DoDamageTick", (System.Reflection.BindingFlags)(-1), null, [typeof(bool).MakeByRefType()], null) ?? throw new System.MissingMethodException("RoR2.TarTetherController", "DoDamageTick");
         }
     }
 }

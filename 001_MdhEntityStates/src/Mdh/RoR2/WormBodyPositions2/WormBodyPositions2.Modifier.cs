@@ -104,9 +104,10 @@ namespace Mdh.RoR2.WormBodyPositions2
 
         public static System.Reflection.MethodBase Target()
         {
-            // The type list has a single Vector3 entry, so it has to match the original's one
-            // parameter for the lookup to succeed. A miss throws MissingMethodException.
-            return typeof(global::RoR2.WormBodyPositions2).GetMethod("FireImpactBlastAttack", (System.Reflection.BindingFlags)(-1), null, [typeof(UnityEngine.Vector3)], null) ?? throw new System.MissingMethodException("RoR2.WormBodyPositions2", "FireImpactBlastAttack");
+            // The type list has a single by-reference Vector3 entry, so it has to match the
+            // original's one parameter for the lookup to succeed. A miss throws
+            // MissingMethodException.
+            return typeof(global::RoR2.WormBodyPositions2).GetMethod("FireImpactBlastAttack", (System.Reflection.BindingFlags)(-1), null, [typeof(UnityEngine.Vector3).MakeByRefType()], null) ?? throw new System.MissingMethodException("RoR2.WormBodyPositions2", "FireImpactBlastAttack");
         }
     }
 
@@ -156,9 +157,10 @@ namespace Mdh.RoR2.WormBodyPositions2
 
         public static System.Reflection.MethodBase Target()
         {
-            // The type array lists the six parameters in declaration order: three Vector3s, then
-            // an int and two floats. Reordering them breaks the match and makes the lookup throw.
-            return typeof(global::RoR2.WormBodyPositions2).GetMethod("FireMeatballs", (System.Reflection.BindingFlags)(-1), null, [typeof(UnityEngine.Vector3), typeof(UnityEngine.Vector3), typeof(UnityEngine.Vector3), typeof(int), typeof(float), typeof(float)], null) ?? throw new System.MissingMethodException("RoR2.WormBodyPositions2", "FireMeatballs");
+            // The type array lists the six by-reference parameters in declaration order: three
+            // Vector3s, then an int and two floats. Reordering them breaks the match and makes the
+            // lookup throw.
+            return typeof(global::RoR2.WormBodyPositions2).GetMethod("FireMeatballs", (System.Reflection.BindingFlags)(-1), null, [typeof(UnityEngine.Vector3).MakeByRefType(), typeof(UnityEngine.Vector3).MakeByRefType(), typeof(UnityEngine.Vector3).MakeByRefType(), typeof(int).MakeByRefType(), typeof(float).MakeByRefType(), typeof(float).MakeByRefType()], null) ?? throw new System.MissingMethodException("RoR2.WormBodyPositions2", "FireMeatballs");
         }
     }
 
