@@ -27,7 +27,7 @@ namespace Mdh.EntityStates.DefectiveUnit.DenialProjectile {
         /// MissingMethodException is thrown.
         /// </summary>
         public static MethodBase Target() =>
-            (MethodInfo)typeof(global::EntityStates.DefectiveUnit.DenialProjectile).GetMethod("OnEnter",
+            typeof(global::EntityStates.DefectiveUnit.DenialProjectile).GetMethod("OnEnter",
             ~BindingFlags.Default, null, Array.Empty<Type>(), null)
             ?? throw new MissingMethodException(typeof(global::EntityStates.DefectiveUnit.DenialProjectile).FullName, "OnEnter");
     }

@@ -27,7 +27,7 @@ namespace Mdh.EntityStates.DefectiveUnit.Detonate {
         /// inherits is not found and the call throws.
         /// </summary>
         public static MethodBase Target() =>
-            (MethodInfo)typeof(global::EntityStates.DefectiveUnit.Detonate).GetMethod("OnEnter",
+            typeof(global::EntityStates.DefectiveUnit.Detonate).GetMethod("OnEnter",
             ~BindingFlags.Default, null, Array.Empty<Type>(), null)
             ?? throw new MissingMethodException(typeof(global::EntityStates.DefectiveUnit.Detonate).FullName, "OnEnter");
     }
@@ -50,7 +50,7 @@ namespace Mdh.EntityStates.DefectiveUnit.Detonate {
         /// MissingMethodException with the type's full name.
         /// </summary>
         public static MethodBase Target() =>
-            (MethodInfo)typeof(global::EntityStates.DefectiveUnit.Detonate).GetMethod("FixedUpdate",
+            typeof(global::EntityStates.DefectiveUnit.Detonate).GetMethod("FixedUpdate",
             ~BindingFlags.Default, null, Array.Empty<Type>(), null)
             ?? throw new MissingMethodException(typeof(global::EntityStates.DefectiveUnit.Detonate).FullName, "FixedUpdate");
     }

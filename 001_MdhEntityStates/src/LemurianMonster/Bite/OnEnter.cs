@@ -54,7 +54,7 @@ internal static class OnEnter
     {
         // The -1 flags include DeclaredOnly, so an OnEnter that Bite only inherits is not found
         // and the throw below fires.
-        System.Reflection.MethodInfo info = typeof(global::EntityStates.LemurianMonster.Bite).GetMethod(nameof(global::EntityStates.LemurianMonster.Bite.OnEnter), (System.Reflection.BindingFlags)(-1), (System.Reflection.Binder)null, Array.Empty<Type>(), (System.Reflection.ParameterModifier[])null);
+        System.Reflection.MethodInfo info = typeof(global::EntityStates.LemurianMonster.Bite).GetMethod(nameof(global::EntityStates.LemurianMonster.Bite.OnEnter), (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
         if (info is null)
         {
             throw new MissingMethodException("EntityStates.LemurianMonster.Bite", nameof(global::EntityStates.LemurianMonster.Bite.OnEnter));

@@ -58,7 +58,7 @@ internal static class OnEnter
     {
         // Only a parameterless OnEnter declared on FireTwinShots itself matches. IgnoreCase in the
         // -1 flags makes the name match case-insensitive.
-        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarGolem.FireTwinShots).GetMethod(nameof(global::EntityStates.LunarGolem.FireTwinShots.OnEnter), (System.Reflection.BindingFlags)(-1), (System.Reflection.Binder)null, Array.Empty<Type>(), (System.Reflection.ParameterModifier[])null);
+        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarGolem.FireTwinShots).GetMethod(nameof(global::EntityStates.LunarGolem.FireTwinShots.OnEnter), (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
         if (info is null)
         {
             throw new MissingMethodException("EntityStates.LunarGolem.FireTwinShots", nameof(global::EntityStates.LunarGolem.FireTwinShots.OnEnter));
@@ -120,7 +120,7 @@ internal static class FixedUpdate
     
     public static System.Reflection.MethodBase Target()
     {
-        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarGolem.FireTwinShots).GetMethod(nameof(global::EntityStates.LunarGolem.FireTwinShots.FixedUpdate), (System.Reflection.BindingFlags)(-1), (System.Reflection.Binder)null, Array.Empty<Type>(), (System.Reflection.ParameterModifier[])null);
+        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarGolem.FireTwinShots).GetMethod(nameof(global::EntityStates.LunarGolem.FireTwinShots.FixedUpdate), (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
         if (info is null)
         {
             throw new MissingMethodException("EntityStates.LunarGolem.FireTwinShots", nameof(global::EntityStates.LunarGolem.FireTwinShots.FixedUpdate));
@@ -177,7 +177,7 @@ internal static class Fire
     {
         // Fire and FireSingle have different names, so each lookup needs only its own parameter
         // list to pick one method.
-        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarGolem.FireTwinShots).GetMethod(nameof(global::EntityStates.LunarGolem.FireTwinShots.Fire), (System.Reflection.BindingFlags)(-1), (System.Reflection.Binder)null, Array.Empty<Type>(), (System.Reflection.ParameterModifier[])null);
+        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarGolem.FireTwinShots).GetMethod(nameof(global::EntityStates.LunarGolem.FireTwinShots.Fire), (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
         if (info is null)
         {
             throw new MissingMethodException("EntityStates.LunarGolem.FireTwinShots", nameof(global::EntityStates.LunarGolem.FireTwinShots.Fire));
@@ -232,7 +232,7 @@ internal static class OnExit
     
     public static System.Reflection.MethodBase Target()
     {
-        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarGolem.FireTwinShots).GetMethod(nameof(global::EntityStates.LunarGolem.FireTwinShots.OnExit), (System.Reflection.BindingFlags)(-1), (System.Reflection.Binder)null, Array.Empty<Type>(), (System.Reflection.ParameterModifier[])null);
+        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarGolem.FireTwinShots).GetMethod(nameof(global::EntityStates.LunarGolem.FireTwinShots.OnExit), (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
         if (info is null)
         {
             throw new MissingMethodException("EntityStates.LunarGolem.FireTwinShots", nameof(global::EntityStates.LunarGolem.FireTwinShots.OnExit));
@@ -295,11 +295,11 @@ internal static class FireSingle
         // The collection expression lists the exact parameter types in order. A FireSingle with
         // any other list, including the same types reordered, is not matched, and the lookup
         // throws below.
-        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarGolem.FireTwinShots).GetMethod(nameof(global::EntityStates.LunarGolem.FireTwinShots.FireSingle), (System.Reflection.BindingFlags)(-1), (System.Reflection.Binder)null, [
+        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarGolem.FireTwinShots).GetMethod(nameof(global::EntityStates.LunarGolem.FireTwinShots.FireSingle), (System.Reflection.BindingFlags)(-1), null, [
             typeof(string),
     typeof(Vector3),
     typeof(bool)
-        ], (System.Reflection.ParameterModifier[])null);
+        ], null);
         // A null here also covers a change to FireSingle's parameter types, since nameof checks
         // only the name.
         if (info is null)

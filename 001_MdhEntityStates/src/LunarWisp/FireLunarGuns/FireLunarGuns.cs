@@ -59,7 +59,7 @@ internal static class OnEnter
     {
         // The -1 flags also set Static and NonPublic, so a private or static OnEnter with no
         // parameters is still found.
-        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarWisp.FireLunarGuns).GetMethod(nameof(global::EntityStates.LunarWisp.FireLunarGuns.OnEnter), (System.Reflection.BindingFlags)(-1), (System.Reflection.Binder)null, Array.Empty<Type>(), (System.Reflection.ParameterModifier[])null);
+        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarWisp.FireLunarGuns).GetMethod(nameof(global::EntityStates.LunarWisp.FireLunarGuns.OnEnter), (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
         // Throwing stops the caller from registering a hook on nothing. The exception reaches
         // whoever called Prefix, Postfix or ILHook.
         if (info is null)
@@ -120,7 +120,7 @@ internal static class FixedUpdate
     {
         // The overload choice rests on the empty type array: only a FixedUpdate taking no
         // arguments qualifies.
-        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarWisp.FireLunarGuns).GetMethod(nameof(global::EntityStates.LunarWisp.FireLunarGuns.FixedUpdate), (System.Reflection.BindingFlags)(-1), (System.Reflection.Binder)null, Array.Empty<Type>(), (System.Reflection.ParameterModifier[])null);
+        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarWisp.FireLunarGuns).GetMethod(nameof(global::EntityStates.LunarWisp.FireLunarGuns.FixedUpdate), (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
         if (info is null)
         {
             throw new MissingMethodException("EntityStates.LunarWisp.FireLunarGuns", nameof(global::EntityStates.LunarWisp.FireLunarGuns.FixedUpdate));
@@ -177,7 +177,7 @@ internal static class OnFireAuthority
     {
         // If more than one parameterless OnFireAuthority matched under the ignore-case flag,
         // GetMethod would throw AmbiguousMatchException instead of returning null.
-        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarWisp.FireLunarGuns).GetMethod(nameof(global::EntityStates.LunarWisp.FireLunarGuns.OnFireAuthority), (System.Reflection.BindingFlags)(-1), (System.Reflection.Binder)null, Array.Empty<Type>(), (System.Reflection.ParameterModifier[])null);
+        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarWisp.FireLunarGuns).GetMethod(nameof(global::EntityStates.LunarWisp.FireLunarGuns.OnFireAuthority), (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
         if (info is null)
         {
             throw new MissingMethodException("EntityStates.LunarWisp.FireLunarGuns", nameof(global::EntityStates.LunarWisp.FireLunarGuns.OnFireAuthority));
@@ -235,7 +235,7 @@ internal static class OnExit
     
     public static System.Reflection.MethodBase Target()
     {
-        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarWisp.FireLunarGuns).GetMethod(nameof(global::EntityStates.LunarWisp.FireLunarGuns.OnExit), (System.Reflection.BindingFlags)(-1), (System.Reflection.Binder)null, Array.Empty<Type>(), (System.Reflection.ParameterModifier[])null);
+        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarWisp.FireLunarGuns).GetMethod(nameof(global::EntityStates.LunarWisp.FireLunarGuns.OnExit), (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
         if (info is null)
         {
             // The type name is a string literal, so it must be kept in step by hand if the class

@@ -58,7 +58,7 @@ internal static class OnEnter
         // nameof binds the name to the member at compile time, so renaming the game method breaks
         // the build instead of this lookup. The empty type array selects the parameterless
         // overload.
-        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarWisp.SeekingBomb).GetMethod(nameof(global::EntityStates.LunarWisp.SeekingBomb.OnEnter), (System.Reflection.BindingFlags)(-1), (System.Reflection.Binder)null, Array.Empty<Type>(), (System.Reflection.ParameterModifier[])null);
+        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarWisp.SeekingBomb).GetMethod(nameof(global::EntityStates.LunarWisp.SeekingBomb.OnEnter), (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
         if (info is null)
         {
             // The exception names both the type and the method, so the log shows which target was
@@ -121,7 +121,7 @@ internal static class FixedUpdate
     {
         // As for OnEnter, DeclaredOnly in the -1 flags means a FixedUpdate that SeekingBomb only
         // inherits is not found, and the code below throws.
-        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarWisp.SeekingBomb).GetMethod(nameof(global::EntityStates.LunarWisp.SeekingBomb.FixedUpdate), (System.Reflection.BindingFlags)(-1), (System.Reflection.Binder)null, Array.Empty<Type>(), (System.Reflection.ParameterModifier[])null);
+        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarWisp.SeekingBomb).GetMethod(nameof(global::EntityStates.LunarWisp.SeekingBomb.FixedUpdate), (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
         if (info is null)
         {
             throw new MissingMethodException("EntityStates.LunarWisp.SeekingBomb", nameof(global::EntityStates.LunarWisp.SeekingBomb.FixedUpdate));
@@ -176,7 +176,7 @@ internal static class OnExit
     
     public static System.Reflection.MethodBase Target()
     {
-        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarWisp.SeekingBomb).GetMethod(nameof(global::EntityStates.LunarWisp.SeekingBomb.OnExit), (System.Reflection.BindingFlags)(-1), (System.Reflection.Binder)null, Array.Empty<Type>(), (System.Reflection.ParameterModifier[])null);
+        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarWisp.SeekingBomb).GetMethod(nameof(global::EntityStates.LunarWisp.SeekingBomb.OnExit), (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
         if (info is null)
         {
             throw new MissingMethodException("EntityStates.LunarWisp.SeekingBomb", nameof(global::EntityStates.LunarWisp.SeekingBomb.OnExit));
@@ -234,7 +234,7 @@ internal static class FireBomb
     {
         // Each Prefix, Postfix or ILHook call repeats this reflection lookup. Hooking the same
         // method twice pays for it twice and gives two independent hooks.
-        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarWisp.SeekingBomb).GetMethod(nameof(global::EntityStates.LunarWisp.SeekingBomb.FireBomb), (System.Reflection.BindingFlags)(-1), (System.Reflection.Binder)null, Array.Empty<Type>(), (System.Reflection.ParameterModifier[])null);
+        System.Reflection.MethodInfo info = typeof(global::EntityStates.LunarWisp.SeekingBomb).GetMethod(nameof(global::EntityStates.LunarWisp.SeekingBomb.FireBomb), (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
         if (info is null)
         {
             throw new MissingMethodException("EntityStates.LunarWisp.SeekingBomb", nameof(global::EntityStates.LunarWisp.SeekingBomb.FireBomb));

@@ -55,7 +55,7 @@ internal static class OnExit
         // Flags of -1 set every binding bit, including DeclaredOnly and IgnoreCase. Only a
         // parameterless OnExit declared on SporeGrenade itself matches, whatever its access or
         // name case. An inherited one does not.
-        System.Reflection.MethodInfo info = typeof(global::EntityStates.MiniMushroom.SporeGrenade).GetMethod(nameof(global::EntityStates.MiniMushroom.SporeGrenade.OnExit), (System.Reflection.BindingFlags)(-1), (System.Reflection.Binder)null, Array.Empty<Type>(), (System.Reflection.ParameterModifier[])null);
+        System.Reflection.MethodInfo info = typeof(global::EntityStates.MiniMushroom.SporeGrenade).GetMethod(nameof(global::EntityStates.MiniMushroom.SporeGrenade.OnExit), (System.Reflection.BindingFlags)(-1), null, Array.Empty<Type>(), null);
         // Failing when the hook is created keeps a missing target from going unnoticed.
         if (info is null)
         {

@@ -29,7 +29,7 @@ namespace Mdh.EntityStates.SolusAmalgamator.FlamethrowerCannon {
         /// MissingMethodException.
         /// </summary>
         public static MethodBase Target() =>
-            (MethodInfo)typeof(global::EntityStates.SolusAmalgamator.FlamethrowerCannon).GetMethod("FireFlamethrower",
+            typeof(global::EntityStates.SolusAmalgamator.FlamethrowerCannon).GetMethod("FireFlamethrower",
             ~BindingFlags.Default, null, new Type[] { typeof(System.String) }, null)
             ?? throw new MissingMethodException(typeof(global::EntityStates.SolusAmalgamator.FlamethrowerCannon).FullName, "FireFlamethrower");
     }

@@ -27,7 +27,7 @@ namespace Mdh.EntityStates.SolusAmalgamator.FlamethrowerCannon {
         /// inherited FixedUpdate is not returned.
         /// </summary>
         public static MethodBase Target() =>
-            (MethodInfo)typeof(global::EntityStates.SolusAmalgamator.FlamethrowerCannon).GetMethod("FixedUpdate",
+            typeof(global::EntityStates.SolusAmalgamator.FlamethrowerCannon).GetMethod("FixedUpdate",
             ~BindingFlags.Default, null, Array.Empty<Type>(), null)
             ?? throw new MissingMethodException(typeof(global::EntityStates.SolusAmalgamator.FlamethrowerCannon).FullName, "FixedUpdate");
     }

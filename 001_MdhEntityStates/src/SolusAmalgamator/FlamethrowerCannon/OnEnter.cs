@@ -28,7 +28,7 @@ namespace Mdh.EntityStates.SolusAmalgamator.FlamethrowerCannon {
         /// full name and the method name.
         /// </summary>
         public static MethodBase Target() =>
-            (MethodInfo)typeof(global::EntityStates.SolusAmalgamator.FlamethrowerCannon).GetMethod("OnEnter",
+            typeof(global::EntityStates.SolusAmalgamator.FlamethrowerCannon).GetMethod("OnEnter",
             ~BindingFlags.Default, null, Array.Empty<Type>(), null)
             ?? throw new MissingMethodException(typeof(global::EntityStates.SolusAmalgamator.FlamethrowerCannon).FullName, "OnEnter");
     }

@@ -28,7 +28,7 @@ namespace Mdh.EntityStates.SolusAmalgamator.FlamethrowerCannon {
         /// MissingMethodException with both names.
         /// </summary>
         public static MethodBase Target() =>
-            (MethodInfo)typeof(global::EntityStates.SolusAmalgamator.FlamethrowerCannon).GetMethod("OnExit",
+            typeof(global::EntityStates.SolusAmalgamator.FlamethrowerCannon).GetMethod("OnExit",
             ~BindingFlags.Default, null, Array.Empty<Type>(), null)
             ?? throw new MissingMethodException(typeof(global::EntityStates.SolusAmalgamator.FlamethrowerCannon).FullName, "OnExit");
     }

@@ -27,7 +27,7 @@ namespace Mdh.EntityStates.SolusAmalgamator.FlamethrowerTurret {
         /// missing method, throws MissingMethodException.
         /// </summary>
         public static MethodBase Target() =>
-            (MethodInfo)typeof(global::EntityStates.SolusAmalgamator.FlamethrowerTurret).GetMethod("FireFlamethrower",
+            typeof(global::EntityStates.SolusAmalgamator.FlamethrowerTurret).GetMethod("FireFlamethrower",
             ~BindingFlags.Default, null, new Type[] { typeof(System.String), typeof(UnityEngine.Vector3), typeof(UnityEngine.Vector3) }, null)
             ?? throw new MissingMethodException(typeof(global::EntityStates.SolusAmalgamator.FlamethrowerTurret).FullName, "FireFlamethrower");
     }

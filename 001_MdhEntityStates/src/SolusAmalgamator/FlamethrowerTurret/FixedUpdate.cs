@@ -28,7 +28,7 @@ namespace Mdh.EntityStates.SolusAmalgamator.FlamethrowerTurret {
         /// searched, but only members declared on this type.
         /// </summary>
         public static MethodBase Target() =>
-            (MethodInfo)typeof(global::EntityStates.SolusAmalgamator.FlamethrowerTurret).GetMethod("FixedUpdate",
+            typeof(global::EntityStates.SolusAmalgamator.FlamethrowerTurret).GetMethod("FixedUpdate",
             ~BindingFlags.Default, null, Array.Empty<Type>(), null)
             ?? throw new MissingMethodException(typeof(global::EntityStates.SolusAmalgamator.FlamethrowerTurret).FullName, "FixedUpdate");
     }

@@ -28,7 +28,7 @@ namespace Mdh.EntityStates.SolusAmalgamator.FlamethrowerTurret {
         /// both the type and the method.
         /// </summary>
         public static MethodBase Target() =>
-            (MethodInfo)typeof(global::EntityStates.SolusAmalgamator.FlamethrowerTurret).GetMethod("OnEnter",
+            typeof(global::EntityStates.SolusAmalgamator.FlamethrowerTurret).GetMethod("OnEnter",
             ~BindingFlags.Default, null, Array.Empty<Type>(), null)
             ?? throw new MissingMethodException(typeof(global::EntityStates.SolusAmalgamator.FlamethrowerTurret).FullName, "OnEnter");
     }

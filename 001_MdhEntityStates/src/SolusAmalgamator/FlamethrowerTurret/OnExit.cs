@@ -27,7 +27,7 @@ namespace Mdh.EntityStates.SolusAmalgamator.FlamethrowerTurret {
         /// MissingMethodException names the type.
         /// </summary>
         public static MethodBase Target() =>
-            (MethodInfo)typeof(global::EntityStates.SolusAmalgamator.FlamethrowerTurret).GetMethod("OnExit",
+            typeof(global::EntityStates.SolusAmalgamator.FlamethrowerTurret).GetMethod("OnExit",
             ~BindingFlags.Default, null, Array.Empty<Type>(), null)
             ?? throw new MissingMethodException(typeof(global::EntityStates.SolusAmalgamator.FlamethrowerTurret).FullName, "OnExit");
     }

@@ -24,7 +24,7 @@ namespace Mdh.EntityStates.SolusAmalgamator.ShockArmor {
         /// found. The empty type array selects only the parameterless overload.
         /// </summary>
         public static MethodBase Target() =>
-            (MethodInfo)typeof(global::EntityStates.SolusAmalgamator.ShockArmor).GetMethod("ApplyShock",
+            typeof(global::EntityStates.SolusAmalgamator.ShockArmor).GetMethod("ApplyShock",
             ~BindingFlags.Default, null, Array.Empty<Type>(), null)
             ?? throw new MissingMethodException(typeof(global::EntityStates.SolusAmalgamator.ShockArmor).FullName, "ApplyShock");
     }

@@ -28,7 +28,7 @@ namespace Mdh.EntityStates.IronHauler.Weapon.ShootProjectile {
         /// on ShootProjectile itself.
         /// </summary>
         public static MethodBase Target() =>
-            (MethodInfo)typeof(global::EntityStates.IronHauler.Weapon.ShootProjectile).GetMethod("OnEnter",
+            typeof(global::EntityStates.IronHauler.Weapon.ShootProjectile).GetMethod("OnEnter",
             ~BindingFlags.Default, null, Array.Empty<Type>(), null)
             ?? throw new MissingMethodException(typeof(global::EntityStates.IronHauler.Weapon.ShootProjectile).FullName, "OnEnter");
     }
@@ -51,7 +51,7 @@ namespace Mdh.EntityStates.IronHauler.Weapon.ShootProjectile {
         /// throws MissingMethodException.
         /// </summary>
         public static MethodBase Target() =>
-            (MethodInfo)typeof(global::EntityStates.IronHauler.Weapon.ShootProjectile).GetMethod("FixedUpdate",
+            typeof(global::EntityStates.IronHauler.Weapon.ShootProjectile).GetMethod("FixedUpdate",
             ~BindingFlags.Default, null, Array.Empty<Type>(), null)
             ?? throw new MissingMethodException(typeof(global::EntityStates.IronHauler.Weapon.ShootProjectile).FullName, "FixedUpdate");
     }
@@ -74,7 +74,7 @@ namespace Mdh.EntityStates.IronHauler.Weapon.ShootProjectile {
         /// declared on it.
         /// </summary>
         public static MethodBase Target() =>
-            (MethodInfo)typeof(global::EntityStates.IronHauler.Weapon.ShootProjectile).GetMethod("OnExit",
+            typeof(global::EntityStates.IronHauler.Weapon.ShootProjectile).GetMethod("OnExit",
             ~BindingFlags.Default, null, Array.Empty<Type>(), null)
             ?? throw new MissingMethodException(typeof(global::EntityStates.IronHauler.Weapon.ShootProjectile).FullName, "OnExit");
     }
