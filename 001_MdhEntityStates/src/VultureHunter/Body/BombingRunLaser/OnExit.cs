@@ -22,8 +22,7 @@ internal static class OnExit
         // A null manager falls back to the shared default instance.
         manager ??= DefaultMonoDetourManager.Instance;
         // Resolving first means a missing target throws before anything is registered.
-        MethodBase target = Target();
-        return manager.Hook<DetourTypes.PrefixDetour>(target, hook, config, applyByDefault);
+        return manager.Hook<DetourTypes.PrefixDetour>(Target(), hook, config, applyByDefault);
     }
 
     public static MonoDetourHook Postfix(
@@ -33,8 +32,7 @@ internal static class OnExit
         MonoDetourManager? manager = null)
     {
         manager ??= DefaultMonoDetourManager.Instance;
-        MethodBase target = Target();
-        return manager.Hook<DetourTypes.PostfixDetour>(target, hook, config, applyByDefault);
+        return manager.Hook<DetourTypes.PostfixDetour>(Target(), hook, config, applyByDefault);
     }
 
     public static MonoDetourHook ILHook(
@@ -44,8 +42,7 @@ internal static class OnExit
         MonoDetourManager? manager = null)
     {
         manager ??= DefaultMonoDetourManager.Instance;
-        MethodBase target = Target();
-        return manager.ILHook(target, manipulator, config, applyByDefault);
+        return manager.ILHook(Target(), manipulator, config, applyByDefault);
     }
 
     public static MethodBase Target()

@@ -23,8 +23,7 @@ internal static class ModifyProjectileInfo
         // A null manager falls back to the shared default instance.
         manager ??= DefaultMonoDetourManager.Instance;
         // Resolving first means a missing target throws before anything is registered.
-        MethodBase target = Target();
-        return manager.Hook<DetourTypes.PrefixDetour>(target, hook, config, applyByDefault);
+        return manager.Hook<DetourTypes.PrefixDetour>(Target(), hook, config, applyByDefault);
     }
 
     public static MonoDetourHook Postfix(
@@ -34,8 +33,7 @@ internal static class ModifyProjectileInfo
         MonoDetourManager? manager = null)
     {
         manager ??= DefaultMonoDetourManager.Instance;
-        MethodBase target = Target();
-        return manager.Hook<DetourTypes.PostfixDetour>(target, hook, config, applyByDefault);
+        return manager.Hook<DetourTypes.PostfixDetour>(Target(), hook, config, applyByDefault);
     }
 
     public static MonoDetourHook ILHook(
@@ -45,8 +43,7 @@ internal static class ModifyProjectileInfo
         MonoDetourManager? manager = null)
     {
         manager ??= DefaultMonoDetourManager.Instance;
-        MethodBase target = Target();
-        return manager.ILHook(target, manipulator, config, applyByDefault);
+        return manager.ILHook(Target(), manipulator, config, applyByDefault);
     }
 
     public static MethodBase Target()

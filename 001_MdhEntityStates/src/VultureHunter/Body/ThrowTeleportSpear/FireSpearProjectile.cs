@@ -25,8 +25,7 @@ internal static class FireSpearProjectile
         manager ??= DefaultMonoDetourManager.Instance;
         // Resolving first means a missing or re-signatured target throws before anything is
         // registered.
-        MethodBase target = Target();
-        return manager.Hook<DetourTypes.PrefixDetour>(target, hook, config, applyByDefault);
+        return manager.Hook<DetourTypes.PrefixDetour>(Target(), hook, config, applyByDefault);
     }
 
     public static MonoDetourHook Postfix(
@@ -36,8 +35,7 @@ internal static class FireSpearProjectile
         MonoDetourManager? manager = null)
     {
         manager ??= DefaultMonoDetourManager.Instance;
-        MethodBase target = Target();
-        return manager.Hook<DetourTypes.PostfixDetour>(target, hook, config, applyByDefault);
+        return manager.Hook<DetourTypes.PostfixDetour>(Target(), hook, config, applyByDefault);
     }
 
     public static MonoDetourHook ILHook(
@@ -47,8 +45,7 @@ internal static class FireSpearProjectile
         MonoDetourManager? manager = null)
     {
         manager ??= DefaultMonoDetourManager.Instance;
-        MethodBase target = Target();
-        return manager.ILHook(target, manipulator, config, applyByDefault);
+        return manager.ILHook(Target(), manipulator, config, applyByDefault);
     }
 
     public static MethodBase Target()

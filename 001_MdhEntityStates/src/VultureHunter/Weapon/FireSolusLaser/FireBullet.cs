@@ -24,8 +24,7 @@ internal static class FireBullet
         // that instance.
         manager ??= DefaultMonoDetourManager.Instance;
         // Resolving here means a missing target throws before anything is registered.
-        MethodBase target = Target();
-        return manager.Hook<DetourTypes.PrefixDetour>(target, hook, config, applyByDefault);
+        return manager.Hook<DetourTypes.PrefixDetour>(Target(), hook, config, applyByDefault);
     }
 
     public static MonoDetourHook Postfix(
@@ -35,8 +34,7 @@ internal static class FireBullet
         MonoDetourManager? manager = null)
     {
         manager ??= DefaultMonoDetourManager.Instance;
-        MethodBase target = Target();
-        return manager.Hook<DetourTypes.PostfixDetour>(target, hook, config, applyByDefault);
+        return manager.Hook<DetourTypes.PostfixDetour>(Target(), hook, config, applyByDefault);
     }
 
     public static MonoDetourHook ILHook(
@@ -46,8 +44,7 @@ internal static class FireBullet
         MonoDetourManager? manager = null)
     {
         manager ??= DefaultMonoDetourManager.Instance;
-        MethodBase target = Target();
-        return manager.ILHook(target, manipulator, config, applyByDefault);
+        return manager.ILHook(Target(), manipulator, config, applyByDefault);
     }
 
     public static MethodBase Target()
