@@ -19,7 +19,7 @@ namespace Mdh.RoR2.HealthComponent
         public static MethodBase Target()
         {
             Type type = typeof(global::RoR2.HealthComponent);
-            MethodInfo m = type.GetMethod("TakeDamageProcess", BindingFlags.Default | (BindingFlags)(-1), null, new Type[] { typeof(global::RoR2.DamageInfo) }, null);
+            MethodInfo m = type.GetMethod("TakeDamageProcess", (BindingFlags)(-1), null, new Type[] { typeof(global::RoR2.DamageInfo) }, null);
             if(m is null)
             {
                 // Consider logging all available methods using System.Type.GetMethods.

@@ -54,11 +54,11 @@ namespace Mdh.EntityStates.CloneDrone.CloneDroneCook
         public static MethodBase Target()
         {
             Type type = typeof(global::EntityStates.CloneDrone.CloneDroneCook);
-            // The -1 cast turns on every BindingFlags bit, making Default redundant. That covers
+            // The -1 cast turns on every BindingFlags bit. That covers
             // non-public and static members but also DeclaredOnly and IgnoreCase, so a FixedUpdate
             // only inherited from a base type is not found and letter case is ignored.
             // Type.EmptyTypes restricts the match to the overload with no parameters.
-            MethodInfo m = type.GetMethod("FixedUpdate", BindingFlags.Default | (BindingFlags)(-1), null, Type.EmptyTypes, null);
+            MethodInfo m = type.GetMethod("FixedUpdate", (BindingFlags)(-1), null, Type.EmptyTypes, null);
             if(m is null)
             {
                 // Consider logging all available methods using System.Type.GetMethods.
@@ -105,7 +105,7 @@ namespace Mdh.EntityStates.CloneDrone.CloneDroneCook
             Type type = typeof(global::EntityStates.CloneDrone.CloneDroneCook);
             // DeclaredOnly applies here too: an OnEnter that CloneDroneCook merely inherits makes
             // every hook method above throw.
-            MethodInfo m = type.GetMethod("OnEnter", BindingFlags.Default | (BindingFlags)(-1), null, Type.EmptyTypes, null);
+            MethodInfo m = type.GetMethod("OnEnter", (BindingFlags)(-1), null, Type.EmptyTypes, null);
             if(m is null)
             {
                 // Consider logging all available methods using System.Type.GetMethods.
@@ -150,7 +150,7 @@ namespace Mdh.EntityStates.CloneDrone.CloneDroneCook
         public static MethodBase Target()
         {
             Type type = typeof(global::EntityStates.CloneDrone.CloneDroneCook);
-            MethodInfo m = type.GetMethod("OnExit", BindingFlags.Default | (BindingFlags)(-1), null, Type.EmptyTypes, null);
+            MethodInfo m = type.GetMethod("OnExit", (BindingFlags)(-1), null, Type.EmptyTypes, null);
             if(m is null)
             {
                 // Consider logging all available methods using System.Type.GetMethods.

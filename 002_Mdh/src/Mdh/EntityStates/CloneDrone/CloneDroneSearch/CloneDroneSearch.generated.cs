@@ -55,11 +55,11 @@ namespace Mdh.EntityStates.CloneDrone.CloneDroneSearch
         {
             Type type = typeof(global::EntityStates.CloneDrone.CloneDroneSearch);
             // Casting -1 sets every flag, so public, non-public, instance and static methods are
-            // all searched, and OR with Default (zero) adds nothing. It also sets DeclaredOnly and
+            // all searched. It also sets DeclaredOnly and
             // IgnoreCase: an inherited, non-overridden Clone is not found, and the name matches
             // without regard to case. Type.EmptyTypes limits the match to the parameterless
             // overload.
-            MethodInfo m = type.GetMethod("Clone", BindingFlags.Default | (BindingFlags)(-1), null, Type.EmptyTypes, null);
+            MethodInfo m = type.GetMethod("Clone", (BindingFlags)(-1), null, Type.EmptyTypes, null);
             if(m is null)
             {
                 // Consider logging all available methods using System.Type.GetMethods.
@@ -106,7 +106,7 @@ namespace Mdh.EntityStates.CloneDrone.CloneDroneSearch
             Type type = typeof(global::EntityStates.CloneDrone.CloneDroneSearch);
             // Because DeclaredOnly is among the flags, OnEnter must be declared or overridden on
             // this type, not only inherited.
-            MethodInfo m = type.GetMethod("OnEnter", BindingFlags.Default | (BindingFlags)(-1), null, Type.EmptyTypes, null);
+            MethodInfo m = type.GetMethod("OnEnter", (BindingFlags)(-1), null, Type.EmptyTypes, null);
             if(m is null)
             {
                 // Consider logging all available methods using System.Type.GetMethods.
@@ -151,7 +151,7 @@ namespace Mdh.EntityStates.CloneDrone.CloneDroneSearch
         public static MethodBase Target()
         {
             Type type = typeof(global::EntityStates.CloneDrone.CloneDroneSearch);
-            MethodInfo m = type.GetMethod("OnExit", BindingFlags.Default | (BindingFlags)(-1), null, Type.EmptyTypes, null);
+            MethodInfo m = type.GetMethod("OnExit", (BindingFlags)(-1), null, Type.EmptyTypes, null);
             if(m is null)
             {
                 // Consider logging all available methods using System.Type.GetMethods.
