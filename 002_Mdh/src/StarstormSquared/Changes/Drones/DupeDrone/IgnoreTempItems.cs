@@ -19,7 +19,6 @@ static class IgnoreTempItems
     {
         if (self.gpc != null)
         {
-            _ = self.gpc.pickup;
             if (!self.gpc.pickup.isTempItem)
             {
                 // Only a non-temporary pickup lets the original Clone run.
