@@ -54,9 +54,9 @@ namespace Mdh.EntityStates.CloneDrone.CloneDroneCook
         public static MethodBase Target()
         {
             Type type = typeof(global::EntityStates.CloneDrone.CloneDroneCook);
-            // The -1 cast turns on every BindingFlags bit. That covers
-            // non-public and static members but also DeclaredOnly and IgnoreCase, so a FixedUpdate
-            // only inherited from a base type is not found and letter case is ignored.
+            // The -1 cast turns on every BindingFlags bit. That covers non-public and static members
+            // but also DeclaredOnly and IgnoreCase, so a FixedUpdate only inherited from a base type
+            // is not found and letter case is ignored.
             // Type.EmptyTypes restricts the match to the overload with no parameters.
             MethodInfo m = type.GetMethod("FixedUpdate", (BindingFlags)(-1), null, Type.EmptyTypes, null);
             if(m is null)

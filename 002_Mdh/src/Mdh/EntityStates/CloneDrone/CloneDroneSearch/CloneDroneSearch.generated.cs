@@ -55,10 +55,9 @@ namespace Mdh.EntityStates.CloneDrone.CloneDroneSearch
         {
             Type type = typeof(global::EntityStates.CloneDrone.CloneDroneSearch);
             // Casting -1 sets every flag, so public, non-public, instance and static methods are
-            // all searched. It also sets DeclaredOnly and
-            // IgnoreCase: an inherited, non-overridden Clone is not found, and the name matches
-            // without regard to case. Type.EmptyTypes limits the match to the parameterless
-            // overload.
+            // all searched. It also sets DeclaredOnly and IgnoreCase: an inherited, non-overridden
+            // Clone is not found, and the name matches without regard to case. Type.EmptyTypes
+            // limits the match to the parameterless overload.
             MethodInfo m = type.GetMethod("Clone", (BindingFlags)(-1), null, Type.EmptyTypes, null);
             if(m is null)
             {
